@@ -1,0 +1,55 @@
+using UnityEngine;
+
+public class SwipeManager : MonoBehaviour {
+
+    [SerializeField]
+    private GameObject levelUi;
+	private Vector2 firstPressPos;
+	private Vector2 currentPressPos;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+        // On Android, mouse button 0 also reports the first touch, so finger swipes arrive here.
+        if (Input.GetMouseButtonDown(0))
+        {
+            firstPressPos = Input.mousePosition;
+        }
+        else if (Input.GetMouseButtonUp(0))
+        {
+            currentPressPos = Input.mousePosition;
+
+            OnCalculateLeftRigh();
+        }
+
+	}
+
+	private void OnCalculateLeftRigh()
+	{
+		// Equal x values, as from a tap with no drag, take the right branch.
+		if (firstPressPos.x > currentPressPos.x)
+		{
+			print ("Left...");
+			Vector3 leftPosIntp = levelUi.transform.position;
+			leftPosIntp.x += 200f;
+
+			// With t = deltaTime, each release moves only part of the 200 units. At 60 fps that is
+			// about 3.3 units.
+			levelUi.transform.position = Vector3.Lerp (levelUi.transform.position, leftPosIntp, 1f * Time.deltaTime);
+
+		}
+		else
+		{
+			print ("Right...");
+
+			Vector3 leftPosIntp = levelUi.transform.position;
+			leftPosIntp.x -= 200f;
+
+			levelUi.transform.position = Vector3.Lerp (levelUi.transform.position, leftPosIntp, 1f * Time.deltaTime);
+		}
+	}
+}
