@@ -14,7 +14,11 @@ public class DisplayName : MonoBehaviour {
 	private void OnDrawGizmos()
 	{
 		if (isDraw) {
-
+#if UNITY_EDITOR
+			GUIStyle style = new GUIStyle();
+			style.normal.textColor = labelColor;
+			UnityEditor.Handles.Label(transform.position, gameObject.name, style);
+#endif
 		}
 
 	}

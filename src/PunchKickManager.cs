@@ -21,7 +21,7 @@ public class PunchKickManager : MonoBehaviour
         if (_other.collider.CompareTag("Enemy"))
         {
             // The sound plays before damage, so it is heard even if GetHit fails.
-            audioManager.Play("Punch");
+            audioManager.Play(SoundNameManager.PunchAttack);
             // Damage applies on solid collision, not the trigger path; the hit object must carry
             // an EnemyFSM with GetHit.
             _other.gameObject.GetComponent<EnemyFSM>().GetHit(damageAmount);

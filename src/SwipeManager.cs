@@ -37,9 +37,7 @@ public class SwipeManager : MonoBehaviour {
 			Vector3 leftPosIntp = levelUi.transform.position;
 			leftPosIntp.x += 200f;
 
-			// With t = deltaTime, each release moves only part of the 200 units. At 60 fps that is
-			// about 3.3 units.
-			levelUi.transform.position = Vector3.Lerp (levelUi.transform.position, leftPosIntp, 1f * Time.deltaTime);
+			levelUi.transform.position = leftPosIntp;
 
 		}
 		else
@@ -49,7 +47,7 @@ public class SwipeManager : MonoBehaviour {
 			Vector3 leftPosIntp = levelUi.transform.position;
 			leftPosIntp.x -= 200f;
 
-			levelUi.transform.position = Vector3.Lerp (levelUi.transform.position, leftPosIntp, 1f * Time.deltaTime);
+			levelUi.transform.position = leftPosIntp;
 		}
 	}
 }

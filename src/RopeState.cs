@@ -1,0 +1,6 @@
+public enum RopeState
+{
+    Normal,
+    EndFly,
+    EndClimb
+}
