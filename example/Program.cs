@@ -14,8 +14,8 @@ FlyingManager flying = player.AddComponent<FlyingManager>();
 flying.isFlying = true;
 With<FlyLandingManager>(player, "flyingManager", flying);
 With<RopeHeroStateManager>(player, "ropeHeroManager", player.AddComponent<RopeHeroManager>());
-With<DisplayName>(player, "isDraw", true);
-With<DisplayName>(player, "labelColor", new Color { r = 1f, g = 1f, a = 1f });
+DisplayName label = With<DisplayName>(player, "isDraw", true);
+Scene.SetField(label, "labelColor", new Color { r = 1f, g = 1f, a = 1f });
 BatManager bat = With<BatManager>(new GameObject("Bat"), "batEffect", new GameObject("BatEffect"));
 PunchKickManager fist = new GameObject("Fist").AddComponent<PunchKickManager>();
 fist.damageAmount = 25f;
@@ -53,11 +53,11 @@ Scene.Frame();
 Console.WriteLine("Level list position: " + levels.transform.position);
 player.SendMessage("OnDrawGizmos");
 
-static Collision Hit(GameObject other) => new Collision(other.GetComponent<Collider>() ?? other.AddComponent<Collider>(), new Vector3(1f, 2f, 0f));
+static Collision Hit(GameObject other) => new Collision(other.AddComponent<Collider>(), new Vector3(1f, 2f, 0f));
 
 static T With<T>(GameObject gameObject, string field, object value) where T : Component, new()
 {
-    T component = gameObject.GetComponent<T>() ?? gameObject.AddComponent<T>();
+    T component = gameObject.AddComponent<T>();
     Scene.SetField(component, field, value);
     return component;
 }
