@@ -23,31 +23,31 @@ public class SwipeManager : MonoBehaviour {
         {
             currentPressPos = Input.mousePosition;
 
-            OnCalculateLeftRigh();
+            OnCalculateLeftRight();
         }
 
 	}
 
-	private void OnCalculateLeftRigh()
+	private void OnCalculateLeftRight()
 	{
 		// Equal x values, as from a tap with no drag, take the right branch.
 		if (firstPressPos.x > currentPressPos.x)
 		{
 			print ("Left...");
-			Vector3 leftPosIntp = levelUi.transform.position;
-			leftPosIntp.x += 200f;
+			Vector3 levelUiPos = levelUi.transform.position;
+			levelUiPos.x += 200f;
 
-			levelUi.transform.position = leftPosIntp;
+			levelUi.transform.position = levelUiPos;
 
 		}
 		else
 		{
 			print ("Right...");
 
-			Vector3 leftPosIntp = levelUi.transform.position;
-			leftPosIntp.x -= 200f;
+			Vector3 levelUiPos = levelUi.transform.position;
+			levelUiPos.x -= 200f;
 
-			levelUi.transform.position = leftPosIntp;
+			levelUi.transform.position = levelUiPos;
 		}
 	}
 }
