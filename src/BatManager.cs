@@ -16,8 +16,7 @@ public class BatManager : MonoBehaviour
 
     IEnumerator FindUiManager()
     {
-        UiManager found = FindObjectOfType<UiManager>();
-        uiManager = found ? found.GetComponent<UiManager>() : null;
+        uiManager = FindObjectOfType<UiManager>();
 
         // Waits one frame before retrying, so searching for a missing UiManager never stalls a
         // single frame.
